@@ -72,7 +72,7 @@ namespace UnityEngine
         readonly Dictionary<string, bool> bools = new Dictionary<string, bool>();
         public void SetBool(string name, bool value) => bools[name] = value;
         public bool GetBool(string name) => bools.TryGetValue(name, out var value) && value;
-        internal IEnumerable<KeyValuePair<string, bool>> Bools => bools;
+        public IEnumerable<KeyValuePair<string, bool>> Bools => bools;
     }
 
     public class MonoBehaviour : Component
