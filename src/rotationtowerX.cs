@@ -13,7 +13,7 @@ public class rotationtowerX : MonoBehaviour
     void Update()
     {
         
-        // Only a full deflection of 1.0 moves left, but -0.1 is enough to move right.
+        // A push of 0.1 either way is enough: -0.1 or below moves right, 0.1 or above moves left.
         if (CrossPlatformInputManager.GetAxis("Verticallls") <= -0.1f)
         {
             // The limit reads localPosition but the step moves world position. The check comes
@@ -26,7 +26,7 @@ public class rotationtowerX : MonoBehaviour
         }
         }
        
-            if (CrossPlatformInputManager.GetAxis("Verticallls") >= 1.0f)
+            if (CrossPlatformInputManager.GetAxis("Verticallls") >= 0.1f)
             {
                 if (transform.localPosition.x >= -10.5f)
                 {
