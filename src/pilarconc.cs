@@ -14,10 +14,9 @@ public class pilarconc : MonoBehaviour
     {
         if (hook.gameObject.tag == "pilarr")
         {
-            // The first tag hides wallsketch111 but never shows another sketch; later stages
-            // assume their sketch is already active.
             Debug.Log("ho gya");
             wallsketch111.SetActive(false);
+            wallsketch222.SetActive(true);
             hangP2.SetActive(true);
         }
 

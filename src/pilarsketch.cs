@@ -19,6 +19,7 @@ public class pilarsketch : MonoBehaviour
         {
             Debug.Log("ho gya");
             wallsketch11.SetActive(false);
+            wallsketch22.SetActive(true);
             hangP.SetActive(true);
         }
         

@@ -17,7 +17,7 @@ public class LevelCompleteTests
 
     static void Enter(GameObject target, string tag) => Host.Trigger(target, "OnTriggerEnter", tag);
 
-    /// <summary>A foreign tag changes nothing; the panel shows at the last tag only, and a higher "locks" stays.</summary>
+    /// <summary>A foreign tag changes nothing; each step shows the next sketch, the panel shows at the last tag only, and a higher "locks" stays.</summary>
     [Theory]
     [InlineData(typeof(unloaddumper), "levelcomplete", 2, "unloaddump")]
     [InlineData(typeof(pilarsketch), "lvlcomp", 14, "pilar", "pilar1", "pilar2", "pilar3")]
@@ -27,10 +27,12 @@ public class LevelCompleteTests
         var target = Host.Load(script);
         Enter(target, "Player");
         Assert.DoesNotContain(Host.Objects, o => o.activeSelf && o.name.StartsWith(script.Name + "."));
-        foreach (var tag in tags)
+        var sketches = Host.Objects.Where(o => o.name.StartsWith(script.Name + ".wallsketch")).ToArray();
+        for (var step = 0; step < tags.Length; step++)
         {
             Assert.False(Find(script.Name + "." + panel).activeSelf);
-            Enter(target, tag);
+            Enter(target, tags[step]);
+            Assert.True(step == tags.Length - 1 || sketches[step + 1].activeSelf);
         }
         Assert.True(Find(script.Name + "." + panel).activeSelf);
         Assert.Equal(locks, PlayerPrefs.GetInt("locks"));
