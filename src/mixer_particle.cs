@@ -15,9 +15,8 @@ public class mixer_particle : MonoBehaviour
             // Each load adds 25, so the fourth load reaches 100 and passes the 99 threshold.
             Count += 25;
             particle.SetActive(true);
-            // Every later load also passes the check, so the completion screen and ad repeat each
-            // time.
-            if(Count>=99)
+            // Completes once: a later load finds the completion screen already shown.
+            if(Count>=99 && !lvlcomp.activeSelf)
             {
                 lvlcomp.SetActive(true);
                 ADManager.Instance.ShowInterstitialIR();

@@ -18,12 +18,11 @@ public class pilarup_sC : MonoBehaviour
             animmove1.SetActive(true);
             animP1.SetActive(false);
         }
-        if (other.gameObject.tag == "cementp2")
+        // Only the first "cementp2" entry starts the timer; animmove2 is already active after it.
+        if (other.gameObject.tag == "cementp2" && !animmove2.activeSelf)
         {
             animmove2.SetActive(true);
             animP2.SetActive(false);
-            // Each "cementp2" entry starts a new coroutine, so repeated entries show the
-            // completion screen and ad more than once.
             StartCoroutine(cemetfill());
         }
     }
