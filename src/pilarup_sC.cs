@@ -23,10 +23,10 @@ public class pilarup_sC : MonoBehaviour
         {
             animmove2.SetActive(true);
             animP2.SetActive(false);
-            StartCoroutine(cemetfill());
+            StartCoroutine(cementfill());
         }
     }
-    IEnumerator cemetfill()
+    IEnumerator cementfill()
     {
         // Waits six seconds so the pour animation can play before the completion screen appears.
         yield return new WaitForSeconds(6f);
