@@ -33,9 +33,9 @@ public class mixer_particle : MonoBehaviour
 
     }
 
-    void OnTriggerExit(Collider other1)
+    void OnTriggerExit(Collider other)
     {
-        if (other1.gameObject.tag == "sand11")
+        if (other.gameObject.tag == "sand11")
         {
             particle.SetActive(false);
         }
